@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class ControlerTiltToggle : ControlerToggle
+{
+	/// <summary>
+	/// Set in Awake, so it holds the most recently awakened instance.
+	/// </summary>
+	public static ControlerToggle I;
+	
+	public void Awake()
+	{
+		I = this;
+	}
+
+    public override void OnMouseOver() { }
+}
