@@ -1,0 +1,4 @@
+public static class StringExtensions
+{
+    public static bool IsNullOrEmpty(this string value) => string.IsNullOrEmpty(value);
+}
