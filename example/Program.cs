@@ -68,7 +68,7 @@ public static class Program
 
         Add<IdNetLogOffButton>(profile, "Log off");
         Add<IdNetResetLevelsButton>(profile, "Reset levels");
-        Add<MenuActivationButton>(profile, "Reset data").MenuName = "ProfileResetData";
+        Add<MenuActivationButton>(profile, "Log off...").MenuName = "ProfileLogOff";
         Add<MenuBackButton>(profile, "Back");
         Add<ProfileLogOffConfirmButton>(logOff, "Confirm");
         Add<MenuBackButton>(logOff, "Back").PreviousMenuScreen = profile;

@@ -4,11 +4,11 @@ public class IdNetResetLevelsButton : MenuButton
 {
 
 	/// <summary>
-	/// This button only opens the "ProfileLogOff" screen; it changes no level data itself.
+	/// This button only opens the "ProfileResetData" screen; it changes no level data itself.
 	/// </summary>
 	public override void OnClick()
 	{
-        Menu.Activate("ProfileLogOff");
+        Menu.Activate("ProfileResetData");
 	}
 	
 	public override void OnMouseOver()

@@ -147,14 +147,15 @@ public class MenuTests
         Run("User: bob\nLog off\n");
         Assert.False(IdNetManager.I.IsLogedIn());
         PlayerPrefs.SetString("nickname", "\"bob\"");
-        string output = Run("User: bob\nReset levels\nConfirm\n");
-        Assert.Contains("== ProfileLogOff\n", output);
-        Assert.Equal("Main", Shown(output));
+        Assert.Equal("Main", Shown(Run("User: bob\nLog off...\nConfirm\n")));
         Assert.False(IdNetManager.I.IsLogedIn());
         PlayerPrefs.SetString("nickname", "\"bob\"");
         PlayerPrefs.SetInt("levels\"bob\"", 5);
         PlayerPrefs.SetInt("levels", 3);
-        Assert.Contains("Unlocked levels: 1\n== Main\n", Run("User: bob\nReset data\nConfirm\n"));
+        string output = Run("User: bob\nReset levels\nConfirm\n");
+        Assert.Contains("== ProfileResetData\n", output);
+        Assert.Contains("Unlocked levels: 1\n== Main\n", output);
+        Assert.True(IdNetManager.I.IsLogedIn());
         Assert.Equal(3, PlayerPrefs.GetInt("levels"));
     }
 
