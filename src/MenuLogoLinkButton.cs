@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class MenuLogoLinkButton : MenuButton 
 {
-	public MenuLogoLinkButton.LogoType MenuLogoType;
+	public LogoType MenuLogoType;
 
 	public override void OnClick()
 	{
